@@ -49,6 +49,7 @@ public class GameTests {
 			File.WriteAllText(Path.Combine(folder, i < 6 ? "linkMyGame00" + (i + 1) + ".txt" : "link_ad_us.txt"), address + "\n");
 			Assert.Equal(new[] { "OpenURL " + address }, Output(() => Engine.Start(links[i], new Uri(folder + "/").AbsoluteUri)));
 		}
+		Directory.Delete(folder, true);
 	}
 	
 	[Fact]
@@ -62,6 +63,7 @@ public class GameTests {
 			}
 			Assert.Empty(Output(() => Engine.Start(new linkBanner001(), new Uri(folder + "/").AbsoluteUri)));
 		}
+		Directory.Delete(folder, true);
 	}
 	
 	[Fact]
