@@ -40,6 +40,7 @@ public class GameTests {
 	[Fact]
 	public void EveryLinkScriptOpensTheWebAddressItDownloads (){
 		string folder = Directory.CreateTempSubdirectory().FullName;
+		string replies = new Uri(folder + "/").AbsoluteUri;
 		MonoBehaviour[] links = {
 			new linkBanner001(), new linkBanner002(), new linkBanner003(), new linkBanner004(),
 			new linkBanner005(), new linkBanner006(), new linkTo_ad_us()
@@ -47,7 +48,7 @@ public class GameTests {
 		for (int i = 0; i < links.Length; i++) {
 			string address = (i % 2 == 0 ? "http" : "https") + "://game.test/" + i;
 			File.WriteAllText(Path.Combine(folder, i < 6 ? "linkMyGame00" + (i + 1) + ".txt" : "link_ad_us.txt"), address + "\n");
-			Assert.Equal(new[] { "OpenURL " + address }, Output(() => Engine.Start(links[i], new Uri(folder + "/").AbsoluteUri)));
+			Assert.Equal(new[] { "OpenURL " + address }, Output(() => Engine.Start(links[i], replies)));
 		}
 		Directory.Delete(folder, true);
 	}
@@ -55,13 +56,14 @@ public class GameTests {
 	[Fact]
 	public void RepliesThatAreNoWebAddressOrFailToDownloadOpenNothing (){
 		string folder = Directory.CreateTempSubdirectory().FullName;
+		string replies = new Uri(folder + "/").AbsoluteUri;
 		string path = Path.Combine(folder, "linkMyGame001.txt");
 		foreach (string reply in new[] { "not an address", "ftp://game.test/file", null }) {
 			File.Delete(path);
 			if (reply != null) {
 				File.WriteAllText(path, reply);
 			}
-			Assert.Empty(Output(() => Engine.Start(new linkBanner001(), new Uri(folder + "/").AbsoluteUri)));
+			Assert.Empty(Output(() => Engine.Start(new linkBanner001(), replies)));
 		}
 		Directory.Delete(folder, true);
 	}
